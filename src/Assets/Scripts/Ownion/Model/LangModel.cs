@@ -103,6 +103,7 @@ namespace OwnionLang.Model
 		public void Clean()
 		{
 			_fileToKeyToText.Clear();
+			_fileToId.Clear();
 		}
 
 		public Language GetLang()
