@@ -17,7 +17,7 @@ namespace OwnionLang.Tests
 		private const Language.LangParticles FR_FR = Language.LangParticles.FR_FR;
 		private const Language.LangParticles EN_US = Language.LangParticles.EN_US;
 
-		// A scene's context, with French as the default and nothing saved
+		// A scene's context, with French as the default; clears what is saved unless told not to
 		private static MVCContext StartScene(bool clearSave = true)
 		{
 			if(clearSave) PlayerPrefs.DeleteAll();
