@@ -12,7 +12,6 @@ namespace Json.Parser
 		{
 			set
 			{
-				fields.Clear();
 				using(JsonDocument document = JsonDocument.Parse(value))
 				{
 					foreach(JsonProperty member in document.RootElement.EnumerateObject()) fields[member.Name] = member.Value.Clone();
