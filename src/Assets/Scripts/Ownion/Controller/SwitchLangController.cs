@@ -21,7 +21,7 @@ namespace OwnionLang.Controller
 		public override void Execute()
 		{
 			LangEvent langEvent = GetEvent<LangEvent>();
-			Language newLang = langEvent.lang as Language;
+			Language newLang = langEvent.lang;
 
 			// Mise à jour de la sauvegarde
 			PlayerPrefs.SetInt(LangModel.PLAYER_PREF_LANGUAGE_STORAGE_KEY, (int)newLang.particles);
